@@ -1,0 +1,6 @@
+namespace webServiceDll
+{
+    public class WebServiceBase
+    {
+    }
+}
