@@ -42,8 +42,7 @@ namespace webServiceDll
             // Only the first line is read; it must hold the full service URL and anything after it
             // is ignored.
             string value = sr.ReadLine();
-            // A whitespace-only first line is not empty, so it is returned as the URL.
-            if (string.IsNullOrEmpty(value))
+            if (string.IsNullOrWhiteSpace(value))
             {
                 sr.Dispose();
                 return "NG: 設定檔[" + configFile + "]未設定內容!";
