@@ -1,3 +1,4 @@
+using System.Configuration;
 using System.Data;
 using System.Text;
 using System.Windows.Forms;
@@ -55,6 +56,18 @@ namespace webServiceDll
         }
 
         /// <summary>
+        /// readCfgUrl answers "NG:" for a missing or empty settings file; that message is thrown
+        /// as a config error, so it is never used as the service URL.
+        /// </summary>
+        private static string serviceUrl()
+        {
+            string url = readCfgUrl();
+            if (url.StartsWith("NG:"))
+                throw new ConfigurationErrorsException(url);
+            return url;
+        }
+
+        /// <summary>
         /// Every wrapper builds a new Service1 per call and reads the URL from the settings file
         /// each time, so editing the file takes effect on the next call without a restart.
         /// </summary>
@@ -62,10 +75,7 @@ namespace webServiceDll
         {
             Service1 client = new Service1();
 
-            // readCfgUrl never throws on a missing or empty file; it returns an "NG:" message
-            // instead, which is then assigned as the URL, so the failure surfaces only when
-            // Discover or the service call runs.
-            client.Url = readCfgUrl();
+            client.Url = serviceUrl();
             // Discover runs before the service call, so every operation makes an extra round trip
             // to the server.
             client.Discover();
@@ -78,7 +88,7 @@ namespace webServiceDll
         {
             Service1 client = new Service1();
 
-            client.Url = readCfgUrl();
+            client.Url = serviceUrl();
             client.Discover();
             string rt = client.sendDataToSerGrp(uname, pword, equ_id, group_id, fun_id, pname, pvalue, time);
 
@@ -89,7 +99,7 @@ namespace webServiceDll
         {
             Service1 client = new Service1();
 
-            client.Url = readCfgUrl();
+            client.Url = serviceUrl();
             client.Discover();
             string rt = client.sendDataToSerGrp2(uname, pword, equ_id, group_id, pname, pvalue, time);
 
@@ -101,7 +111,7 @@ namespace webServiceDll
         {
             Service1 client = new Service1();
 
-            client.Url = readCfgUrl();
+            client.Url = serviceUrl();
             client.Discover();
             string rt = client.updateDataToSerGrp(uname, pword, equ_id, group_id, fun_id, pvalue, pcondi, time);
 
@@ -112,7 +122,7 @@ namespace webServiceDll
         {
             Service1 client = new Service1();
 
-            client.Url = readCfgUrl();
+            client.Url = serviceUrl();
             client.Discover();
             string rt = client.deleteDataToSerGrp(uname, pword, equ_id, group_id, fun_id, pvalue, time);
 
@@ -123,7 +133,7 @@ namespace webServiceDll
         {
             Service1 client = new Service1();
 
-            client.Url = readCfgUrl();
+            client.Url = serviceUrl();
             client.Discover();
             DataSet ds = client.getDataFromSer(uname, pword, equ_id, group_id, fun_id, pvalue, time);
 
@@ -137,7 +147,7 @@ namespace webServiceDll
         public static string sendDataToSer(string uname, string pword, string equ_id, string pname, string pvalue, string time)
         {
             Service1 client = new Service1();
-            client.Url = readCfgUrl();
+            client.Url = serviceUrl();
             client.Discover();
             string rt = client.sendDataToSer(uname, pword, equ_id, pname, pvalue, time); 
             return rt;
@@ -147,7 +157,7 @@ namespace webServiceDll
         {
             Service1 client = new Service1();
 
-            client.Url = readCfgUrl();
+            client.Url = serviceUrl();
             client.Discover();
             string rt = client.sendDataToSerGrp(uname, pword, equ_id, group_id, fun_id, pname, pvalue, time);
             return rt;
@@ -157,7 +167,7 @@ namespace webServiceDll
         {
             Service1 client = new Service1();
 
-            client.Url = readCfgUrl();
+            client.Url = serviceUrl();
             client.Discover();
             string rt = client.sendDataToSerGrp2(uname, pword, equ_id, group_id, pname, pvalue, time);
             return rt;
@@ -168,7 +178,7 @@ namespace webServiceDll
         {
             Service1 client = new Service1();
 
-            client.Url = readCfgUrl();
+            client.Url = serviceUrl();
             client.Discover();
             string rt = client.updateDataToSerGrp(uname, pword, equ_id, group_id, fun_id, pvalue, pcondi, time);
 
@@ -179,7 +189,7 @@ namespace webServiceDll
         {
             Service1 client = new Service1();
 
-            client.Url = readCfgUrl();
+            client.Url = serviceUrl();
             client.Discover();
             string rt = client.deleteDataToSerGrp(uname, pword, equ_id, group_id, fun_id, pvalue, time);
             return rt;
@@ -189,7 +199,7 @@ namespace webServiceDll
         {
             Service1 client = new Service1();
 
-            client.Url = readCfgUrl();
+            client.Url = serviceUrl();
             client.Discover();
             DataSet rt = client.getDataFromSer(uname, pword, equ_id, group_id, fun_id, pvalue, time);
             return rt;
@@ -199,7 +209,7 @@ namespace webServiceDll
         {
             Service1 client = new Service1();
 
-            client.Url = readCfgUrl();
+            client.Url = serviceUrl();
             client.Discover();
             string rt = client.getDataByLotAndWorkNo(lotnum, workno);
             return rt;
@@ -209,7 +219,7 @@ namespace webServiceDll
         {
             Service1 client = new Service1();
 
-            client.Url = readCfgUrl();
+            client.Url = serviceUrl();
             client.Discover();
             DataSet rt = client.getDataByPartnum(partnum,begindate);
             return rt;
@@ -219,7 +229,7 @@ namespace webServiceDll
         {
             Service1 client = new Service1();
 
-            client.Url = readCfgUrl();
+            client.Url = serviceUrl();
             client.Discover();
             string rt = client.CKTimeSPI(sn, pice);
             return rt;
@@ -235,7 +245,7 @@ namespace webServiceDll
         {
             Service1 client = new Service1();
 
-            client.Url = readCfgUrl();
+            client.Url = serviceUrl();
             client.Discover();
             string rt = client.ReturnSPIBarmark(barcode, side);
             return rt;
@@ -248,7 +258,7 @@ namespace webServiceDll
         public string sendDataToSer(string uname, string pword, string equ_id, string pname, string pvalue, string time, string cpp)
         {
             Service1 client = new Service1();
-            client.Url = readCfgUrl();
+            client.Url = serviceUrl();
             client.Discover();
             string rt = client.sendDataToSer(uname, pword, equ_id, pname, pvalue, time);
             return rt;
@@ -261,7 +271,7 @@ namespace webServiceDll
         {
             Service1 client = new Service1();
 
-            client.Url = readCfgUrl();
+            client.Url = serviceUrl();
             client.Discover();
             string rt = client.sendDataToSerGrp(uname, pword, equ_id, group_id, fun_id, pname, pvalue, time);
             return rt;
@@ -274,7 +284,7 @@ namespace webServiceDll
         {
             Service1 client = new Service1();
 
-            client.Url = readCfgUrl();
+            client.Url = serviceUrl();
             client.Discover();
             string rt = client.updateDataToSerGrp(uname, pword, equ_id, group_id, fun_id, pvalue, pcondi, time);
 
@@ -285,7 +295,7 @@ namespace webServiceDll
         {
             Service1 client = new Service1();
 
-            client.Url = readCfgUrl();
+            client.Url = serviceUrl();
             client.Discover();
             string rt = client.deleteDataToSerGrp(uname, pword, equ_id, group_id, fun_id, pvalue, time);
             return rt;
@@ -299,7 +309,7 @@ namespace webServiceDll
         {
             Service1 client = new Service1();
 
-            client.Url = readCfgUrl();
+            client.Url = serviceUrl();
             client.Discover();
             DataSet rt = client.getDataFromSer(uname, pword, equ_id, group_id, fun_id, pvalue, time);
             return rt;

@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Data;
 using System.IO;
 using System.Linq;
@@ -25,12 +26,13 @@ public class WebServiceClientTests
     }
 
     [Fact]
-    public void ReadCfgUrl_AnswersNgUntilTheFirstLineHoldsTheUrl()
+    public void ReadCfgUrl_AnswersNgAndTheWrappersThrowItUntilTheFirstLineHoldsTheUrl()
     {
         File.Delete(ini);
         Assert.Contains("遺失", WebServiceClient.readCfgUrl());
         Assert.True(File.Exists(ini));
         Assert.Contains("未設定內容", WebServiceClient.readCfgUrl());
+        Assert.Contains("未設定內容", Assert.Throws<ConfigurationErrorsException>(() => WebServiceClient.wsGetFun("u", "p", id, "", "", "", "")).Message);
         File.WriteAllText(ini, "   \r\n" + Url);
         Assert.Contains("未設定內容", WebServiceClient.readCfgUrl());
         File.WriteAllText(ini, Url + "\r\nignored");
